@@ -543,6 +543,7 @@ namespace armaar
             this.tsUrl.Name = "tsUrl";
             this.tsUrl.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
             this.tsUrl.Size = new System.Drawing.Size(300, 31);
+            this.tsUrl.TextBox.MinimumSize = new System.Drawing.Size(300, 0);
             this.tsUrl.Enter += new System.EventHandler(this.tsUrl_Enter);
             this.tsUrl.Leave += new System.EventHandler(this.tsUrl_Leave);
             this.tsUrl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tsUrl_KeyDown);

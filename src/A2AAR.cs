@@ -183,6 +183,9 @@ namespace armaar
             TransparentPanel p = (TransparentPanel)sender;
             // The URL box fills the render view's width minus 300 pixels.
             tsUrl.Width = p.Size.Width - 300;
+            // Mono's ToolStrip lays a hosted box out at its preferred size, which honours a minimum,
+            // and hides a box that runs past the strip's end.
+            tsUrl.TextBox.MinimumSize = new Size(Math.Min(tsUrl.Width, toolStrip1.Width - tsUrl.Bounds.X - 4), 0);
         }
 
         // Mouse control helper values:
@@ -472,6 +475,7 @@ namespace armaar
             // On failure the lists keep their previous contents.
             if (ret) {
                 renderView.Invalidate();
+                _numEvents = -1;
                 updateEvents();
             }
             else
@@ -577,7 +581,7 @@ namespace armaar
             int numObj = _render.getNumObjects();
 
             // The lists are rebuilt only when the event count differs from _numEvents.
-            // timerFilterUpdate_Tick zeroes _numEvents before calling this.
+            // openRecordingFile and timerFilterUpdate_Tick set _numEvents to -1 before calling this.
             if (num != _numEvents) {
                 helper.dbg("Full events update");
                 eventsListNew.Items.Clear();
@@ -599,6 +603,7 @@ namespace armaar
                 // Units
 
 
+                unitsList.Items.Clear();
                 unitsList.Groups.Clear();
                 unitsList.Groups.Add(new ListViewGroup("West units"));
                 unitsList.Groups.Add(new ListViewGroup("West vehicles"));
@@ -608,7 +613,6 @@ namespace armaar
                 unitsList.Groups.Add(new ListViewGroup("Resistance vehicles"));
                 unitsList.Groups.Add(new ListViewGroup("Civilian units"));
                 unitsList.Groups.Add(new ListViewGroup("Civilian vehicles"));
-                unitsList.Items.Clear();
                 for (int i = 0; i < numObj; i++) {
                     ListViewItem item = new ListViewItem(_render.getObjectName(i));
                     // The hidden second column keeps the object index. The list sorts by name, so
@@ -840,7 +844,7 @@ namespace armaar
             _eventFilter = filter.Text;
             helper.dbg("timerFilterUpdate_Tick: "+_eventFilter);
             timerFilterUpdate.Stop();
-            _numEvents = 0;
+            _numEvents = -1;
             updateEvents();
         }
 
