@@ -577,7 +577,7 @@ namespace armaar
             // 
             this.dlgOpenWorld.FileName = "world";
             this.dlgOpenWorld.Filter = "Nauhuri worlds|*.world|All Files|*.*";
-            this.dlgOpenWorld.InitialDirectory = "worlds\\";
+            this.dlgOpenWorld.InitialDirectory = "worlds/";
             // 
             // timerFilterUpdate
             // 

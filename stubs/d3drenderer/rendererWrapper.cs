@@ -180,9 +180,11 @@ namespace d3drenderer
         public void toggleLabels() { _labels = !_labels; _changed = true; }
         public void toggleAltLines() { _altLines = !_altLines; _changed = true; }
 
-        // k is a KeyValue: Shift and Ctrl are tracked from their own key presses.
+        // k is a KeyValue: Shift and Ctrl are tracked from their own key presses. Mono's KeyValue
+        // also holds the modifier bits, which are masked off.
         public void keyDown(int k)
         {
+            k &= 0xFFFF;
             if (k == 16) _shift = true;
             if (k == 17) _ctrl = true;
             float step = _shift ? 50 : _ctrl ? 1 : 10;
@@ -202,6 +204,7 @@ namespace d3drenderer
 
         public void keyUp(int k)
         {
+            k &= 0xFFFF;
             if (k == 16) _shift = false;
             if (k == 17) _ctrl = false;
         }
