@@ -8,7 +8,7 @@ namespace armaar
         public AboutBox1()
         {
             InitializeComponent();
-            lProduct.Text = Application.ProductName + " " + Application.ProductVersion;
+            lProduct.Text = Application.ProductName + " " + typeof(AboutBox1).Assembly.GetName().Version;
         }
 
         /// <summary>

@@ -8,6 +8,8 @@ namespace armaar
         [STAThread]
         static void Main(string[] args)
         {
+            // The units list shows its groups only with visual styles.
+            Application.EnableVisualStyles();
             Application.Run(new A2AAR(args));
         }
     }

@@ -76,7 +76,7 @@ public class WindowTests
         }
         Window.click(w, "aboutToolStripMenuItem_Click");
         AboutBox1 about = Application.OpenForms.OfType<AboutBox1>().Single();
-        Assert.Contains(about.Controls.OfType<Label>(), l => l.Text == "Grafiikka Moottori v4.0 by Mibero");
+        Assert.Equal(new[] { "armaar 1.0.0.0", "Grafiikka Moottori v4.0 by Mibero" }, about.Controls.OfType<Label>().Select(l => l.Text));
         about.Close();
         w.Close();
     }
