@@ -432,11 +432,13 @@ namespace armaar
         private bool _dontAskAssociate = false;
         private void A2AAR_FormClosing(object sender, FormClosingEventArgs e)
         {
-            _cfg.wLeft = Left;
-            _cfg.wTop = Top;
+            // A minimized window lies off screen, so its restored bounds are saved instead.
+            Rectangle b = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            _cfg.wLeft = b.Left;
+            _cfg.wTop = b.Top;
 
-            _cfg.wHeight = Height;
-            _cfg.wWidth = Width;
+            _cfg.wHeight = b.Height;
+            _cfg.wWidth = b.Width;
             // A minimized window is saved as state 0, so the next start does not open minimized.
             if (WindowState == FormWindowState.Minimized)
                 _cfg.wState = 0;
