@@ -474,7 +474,7 @@ namespace armaar
             this.tsToggleAltLines.Name = "tsToggleAltLines";
             this.tsToggleAltLines.Size = new System.Drawing.Size(75, 28);
             this.tsToggleAltLines.Text = "alt lines";
-            this.tsToggleAltLines.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tsToggleAltLines.Click += new System.EventHandler(this.tsToggleAltLines_Click);
             // 
             // tsTrails
             // 

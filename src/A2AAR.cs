@@ -395,7 +395,7 @@ namespace armaar
             renderView.Invalidate();
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsToggleAltLines_Click(object sender, EventArgs e)
         {
             _render.toggleAltLines();
         }

@@ -104,7 +104,7 @@ public class PlaybackTests
         Assert.False(Window.get<bool>(r, "_labels"));
         Window.key(w, Keys.Tab);
         Assert.True(Window.get<bool>(r, "_labels"));
-        Window.click(w, "toolStripButton1_Click");
+        Window.click(w, "tsToggleAltLines_Click");
         Assert.True(Window.get<bool>(r, "_altLines"));
         w.Close();
     }
