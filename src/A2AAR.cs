@@ -153,10 +153,9 @@ namespace armaar
         private void renderView_ResizeEnd(object sender, EventArgs e)
         {
             helper.dbg("resizeEnd");
-            TransparentPanel p = renderView;
             if (_render != null) {
-                _render.resize(p.Size.Width, p.Size.Height);
-                p.Invalidate();
+                _render.resize(renderView.Size.Width, renderView.Size.Height);
+                renderView.Invalidate();
             }
         }
 
@@ -701,9 +700,6 @@ namespace armaar
         private void eventsListNew_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
         {
             e.DrawBackground();
-            float time = _render.getTime();
-
-            int index = e.ItemIndex;
 
             using (StringFormat sf = new StringFormat()) {
                 sf.LineAlignment = StringAlignment.Near;
@@ -778,7 +774,7 @@ namespace armaar
         private void eventsListNew_DoubleClick(object sender, EventArgs e)
         {
             // This relies on rows being added in event order, so the row index is the event index.
-            int index = Convert.ToInt32(eventsListNew.SelectedIndices[0]);
+            int index = eventsListNew.SelectedIndices[0];
             _render.cameraGotoEvent(index, _play);
             renderView.Invalidate();
         }
